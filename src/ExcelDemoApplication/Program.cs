@@ -16,6 +16,15 @@ namespace ExcelDemoApplication
             // below.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error in a handler, such as an invalid cell address, is shown and the window goes
+            // on, as Windows does by default; Mono's default would end the program.
+            Application.ThreadException += (theSender, theArgs) =>
+            {
+                if (new ThreadExceptionDialog(theArgs.Exception).ShowDialog() == DialogResult.Abort)
+                {
+                    Application.Exit();
+                }
+            };
             Application.Run(new Form1());
         }
     }

@@ -26,8 +26,8 @@ namespace Galrivia.Excel
         public static void disposeObject(object theObject)
         {
             // Null is tolerated so wrappers built with the parameterless constructor can be
-            // disposed.
-            if (theObject != null)
+            // disposed, and so is a plain object, which has no COM reference to release.
+            if (theObject != null && System.Runtime.InteropServices.Marshal.IsComObject(theObject))
             {
                 // Decrements the runtime-callable wrapper's reference count so the spreadsheet
                 // process is not kept alive by this reference.
@@ -257,5 +257,281 @@ namespace Galrivia.Excel
          }
       }   
    };
+
+
+
+   //--------------------------------------------------------------------------------
+   public class Excel : BaseObject
+   {
+      //--------------------------------------------------------------------------------
+      public enum xlWindowState { xlMaximized = -4137, xlMinimized = -4140 }
+
+      //--------------------------------------------------------------------------------
+      public enum xlHAlign { xlHAlignCenter = -4108 }
+
+      //--------------------------------------------------------------------------------
+      public enum xlBordersIndex { xlEdgeLeft = 7, xlEdgeTop = 8, xlEdgeBottom = 9, xlEdgeRight = 10 }
+
+      //--------------------------------------------------------------------------------
+      public enum xlBorderWeight { xlHairline = 1 }
+
+      //--------------------------------------------------------------------------------
+      public enum xlLineStyle { xlDouble = -4119 }
+
+      //--------------------------------------------------------------------------------
+      private Workbooks workbooks = null;
+
+      //--------------------------------------------------------------------------------
+      public Excel() : base(Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application")) { }
+
+      //--------------------------------------------------------------------------------
+      public override void Dispose()
+      {
+         if (workbooks != null)
+         {
+            workbooks.Dispose();
+         }
+         base.Dispose();
+      }
+
+      //--------------------------------------------------------------------------------
+      public Workbooks Workbooks
+      {
+         // Kept and released by this object; callers never dispose it.
+         get
+         {
+            if (workbooks == null)
+            {
+               workbooks = new Workbooks(getProperty("Workbooks"));
+            }
+            return workbooks;
+         }
+      }
+
+      //--------------------------------------------------------------------------------
+      public bool Visible
+      {
+         get { return Convert.ToBoolean(getProperty("Visible")); }
+         set { setProperty("Visible", value); }
+      }
+
+      //--------------------------------------------------------------------------------
+      public bool ScreenUpdating
+      {
+         get { return Convert.ToBoolean(getProperty("ScreenUpdating")); }
+         set { setProperty("ScreenUpdating", value); }
+      }
+
+      //--------------------------------------------------------------------------------
+      public xlWindowState WindowState
+      {
+         get { return (xlWindowState)Convert.ToInt32(getProperty("WindowState")); }
+         set { setProperty("WindowState", (int)value); }
+      }
+
+      //--------------------------------------------------------------------------------
+      public static void KillAllExcelProcesses()
+      {
+         foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcessesByName("EXCEL"))
+         {
+            process.Kill();
+         }
+      }
+   }
+
+   //--------------------------------------------------------------------------------
+   public class Workbooks : BaseObject
+   {
+      //--------------------------------------------------------------------------------
+      private System.Collections.Generic.Dictionary<int, Workbook> workbooks = new System.Collections.Generic.Dictionary<int, Workbook>();
+
+      //--------------------------------------------------------------------------------
+      public Workbooks(object theExcelObject) : base(theExcelObject) { }
+
+      //--------------------------------------------------------------------------------
+      public override void Dispose()
+      {
+         foreach (Workbook workbook in workbooks.Values)
+         {
+            workbook.Dispose();
+         }
+         base.Dispose();
+      }
+
+      //--------------------------------------------------------------------------------
+      public int Count()
+      {
+         return Convert.ToInt32(getProperty("Count"));
+      }
+
+      //--------------------------------------------------------------------------------
+      public void Add()
+      {
+         disposeObject(invokeMethod("Add"));
+      }
+
+      //--------------------------------------------------------------------------------
+      public Workbook this[int theIndex]
+      {
+         // One-based; each workbook is kept and released with this collection.
+         get
+         {
+            Workbook workbook = null;
+            if (!workbooks.TryGetValue(theIndex, out workbook))
+            {
+               workbook = new Workbook(getProperty("Item", theIndex));
+               workbooks.Add(theIndex, workbook);
+            }
+            return workbook;
+         }
+      }
+   }
+
+   //--------------------------------------------------------------------------------
+   public class Workbook : BaseObject
+   {
+      //--------------------------------------------------------------------------------
+      public Workbook(object theExcelObject) : base(theExcelObject) { }
+
+      //--------------------------------------------------------------------------------
+      public Sheet ActiveSheet()
+      {
+         // The caller disposes the sheet.
+         return new Sheet(getProperty("ActiveSheet"));
+      }
+   }
+
+   //--------------------------------------------------------------------------------
+   public class Sheet : BaseObject
+   {
+      //--------------------------------------------------------------------------------
+      public Sheet(object theExcelObject) : base(theExcelObject) { }
+
+      //--------------------------------------------------------------------------------
+      public Ranges Ranges
+      {
+         get { return new Ranges(this); }
+      }
+
+      //--------------------------------------------------------------------------------
+      public object getRange(string theAddress)
+      {
+         return getProperty("Range", theAddress);
+      }
+   }
+
+   //--------------------------------------------------------------------------------
+   public class Ranges
+   {
+      //--------------------------------------------------------------------------------
+      private Sheet sheet = null;
+
+      //--------------------------------------------------------------------------------
+      public Ranges(Sheet theSheet)
+      {
+         sheet = theSheet;
+      }
+
+      //--------------------------------------------------------------------------------
+      public Range this[string theIndex]
+      {
+         // The caller disposes the range.
+         get { return new Range(sheet.getRange(theIndex)); }
+      }
+   }
+
+   //--------------------------------------------------------------------------------
+   public class Range : BaseObject
+   {
+      //--------------------------------------------------------------------------------
+      private Font font = null;
+
+      //--------------------------------------------------------------------------------
+      private Interior interior = null;
+
+      //--------------------------------------------------------------------------------
+      public Range(object theExcelObject) : base(theExcelObject) { }
+
+      //--------------------------------------------------------------------------------
+      public override void Dispose()
+      {
+         if (font != null)
+         {
+            font.Dispose();
+         }
+         if (interior != null)
+         {
+            interior.Dispose();
+         }
+         base.Dispose();
+      }
+
+      //--------------------------------------------------------------------------------
+      public object Value
+      {
+         get { return getProperty("Value"); }
+         set { setProperty("Value", value); }
+      }
+
+      //--------------------------------------------------------------------------------
+      public Font Font
+      {
+         // Kept and released by this range; callers never dispose it.
+         get
+         {
+            if (font == null)
+            {
+               font = new Font(getProperty("Font"));
+            }
+            return font;
+         }
+      }
+
+      //--------------------------------------------------------------------------------
+      public Interior Interior
+      {
+         get
+         {
+            if (interior == null)
+            {
+               interior = new Interior(getProperty("Interior"));
+            }
+            return interior;
+         }
+      }
+
+      //--------------------------------------------------------------------------------
+      public Excel.xlHAlign HorizontalAlignment
+      {
+         get { return (Excel.xlHAlign)Convert.ToInt32(getProperty("HorizontalAlignment")); }
+         set { setProperty("HorizontalAlignment", (int)value); }
+      }
+
+      //--------------------------------------------------------------------------------
+      public Borders Borders
+      {
+         get { return new Borders(this); }
+      }
+
+      //--------------------------------------------------------------------------------
+      public object getBorder(Excel.xlBordersIndex theIndex)
+      {
+         return getProperty("Borders", (int)theIndex);
+      }
+   }
+
+   //--------------------------------------------------------------------------------
+   public class Interior : BaseObject
+   {
+      //--------------------------------------------------------------------------------
+      public Interior(object theExcelObject) : base(theExcelObject) { }
+
+      //--------------------------------------------------------------------------------
+      public System.Drawing.Color Color
+      {
+         get { return System.Drawing.ColorTranslator.FromOle(Convert.ToInt32(getProperty("Color"))); }
+         set { setProperty("Color", System.Drawing.ColorTranslator.ToOle(value)); }
+      }
+   }
 
 }
