@@ -213,10 +213,8 @@ namespace Galrivia.Excel
          get { return ( Excel.xlBorderWeight ) Convert.ToInt32(getProperty("Weight")); }
          set
          {
-            int val = 0;
             // The enum is sent as a plain int, since late binding passes an enum as its own type.
-            val = (int)value;
-            setProperty("Weight", val);
+            setProperty("Weight", (int)value);
          }
       }
 
@@ -224,12 +222,7 @@ namespace Galrivia.Excel
       public Excel.xlLineStyle LineStyle
       {
          get { return (Excel.xlLineStyle)Convert.ToInt32(getProperty("LineStyle")); }
-         set
-         {
-            int val = 0;
-            val = (int)value;
-            setProperty("LineStyle", val);
-         }
+         set { setProperty("LineStyle", (int)value); }
       }
    }
 
